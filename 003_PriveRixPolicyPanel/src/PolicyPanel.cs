@@ -133,8 +133,12 @@ namespace PriveRix_PolicyPanel
             try
             {
                 HttpWebRequest _webrequest = ar.AsyncState as HttpWebRequest;
-                WebResponse _response = _webrequest.EndGetResponse(ar);
-                Stream st_image = _response.GetResponseStream();
+                Stream st_image = new MemoryStream();
+                // The response is closed so its connection goes back to the pool.
+                using (WebResponse _response = _webrequest.EndGetResponse(ar))
+                {
+                    _response.GetResponseStream().CopyTo(st_image);
+                }
 
                 // A failed download is only logged and adds nothing to Images, so the same index
                 // is requested again on its next turn.

@@ -226,8 +226,13 @@ namespace SelriLix
             try
             {
                 var request = ar.AsyncState as HttpWebRequest;
-                var response = request.EndGetResponse(ar);
-                Pb_tools.BackgroundImage = Image.FromStream(response.GetResponseStream());
+                // The response is closed so its connection goes back to the pool.
+                using (var response = request.EndGetResponse(ar))
+                {
+                    var image = new System.IO.MemoryStream();
+                    response.GetResponseStream().CopyTo(image);
+                    Pb_tools.BackgroundImage = Image.FromStream(image);
+                }
             }
             catch (Exception ex)
             {

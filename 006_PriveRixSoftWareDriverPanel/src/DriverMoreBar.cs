@@ -182,7 +182,7 @@ namespace PriveRix_SoftWareDriverPanel
                     MessageBox.Show("下载完毕，即将开始安装！");
                     System.Diagnostics.Process.Start(dpath);
                 }
-                catch (WebException ex)
+                catch (Exception ex)
                 {
                     LogOpera.WriteLogFile("驱动下载:更多驱动下载驱动", ex.ToString());
                     endDownLoadProgress();

@@ -199,6 +199,7 @@ namespace PriveRix.UI
             StaticUtils.ServiceURL = ManagerConfig.GetAppset("ServiceHost");
             UpdateCheck();
             Tm_Msg.Start();
+            Tm_Hide.Start();
             
             if (PublicInfo.servicepanel == null)
             {
