@@ -79,7 +79,8 @@ namespace PriveRix_PolicyPanel
             if (Uri.TryCreate(NewsUrl, UriKind.Absolute, out uri)
                 && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
             {
-                System.Diagnostics.Process.Start(uri.AbsoluteUri);
+                // As in AticleBar, a browser that fails to start is ignored.
+                try { System.Diagnostics.Process.Start(uri.AbsoluteUri); } catch { }
             }
         }
 

@@ -184,6 +184,8 @@ namespace PriveRix_PolicyPanel
                     {
                         SetCurrentPic(0, PhotoData[0].photo_url, PhotoData[0].title);
                         Lb_Info.Text = PhotoData[0].title;
+                        // Picture 0 is shown now, so the first tick shows the next one.
+                        currentPicID = 1;
                     }
                     // The first picture is already requested above; the timer takes over 3.5
                     // seconds later.
@@ -301,7 +303,7 @@ namespace PriveRix_PolicyPanel
             try
             {
                 // currentPicID always names the next picture to show, so it wraps here and not
-                // after the increment; with 3 photos the ticks show 0, 1, 2, 0.
+                // after the increment; with 3 photos the ticks show 1, 2, 0, 1.
                 if (currentPicID == PhotoData.Count)
                     currentPicID = 0;
                 SetCurrentPic(currentPicID, PhotoData[currentPicID].photo_url, PhotoData[currentPicID].title);
@@ -327,8 +329,7 @@ namespace PriveRix_PolicyPanel
             try
             {
                 Uri articleUri;
-                // currentPicID is one ahead of the shown picture; before the first tick it is 0,
-                // so the lookup throws and the click does nothing.
+                // currentPicID is one ahead of the shown picture, the first one included.
                 if (TryGetWebUri(PhotoData[currentPicID - 1].article_url, out articleUri))
                     System.Diagnostics.Process.Start(articleUri.AbsoluteUri);
             }
