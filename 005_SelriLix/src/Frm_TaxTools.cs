@@ -119,6 +119,8 @@ namespace SelriLix
                 if (currentPicURLs.Count > 0)
                 {
                     SetCurrentPic(currentPicURLs[0]);
+                    // Picture 0 is shown now, so the first tick shows the next one.
+                    currentPicID = 1;
                 }
             }
         }
@@ -249,8 +251,8 @@ namespace SelriLix
         {
             try
             {
-                // Switching category does not reset the index, so this wraps it when the new list
-                // is shorter. With two URLs the ticks show 0, 1, 0, 1. An empty list makes the
+                // currentPicID names the next picture to show; InitPicBox sets it to 1 after showing
+                // picture 0, so with two URLs the ticks show 1, 0, 1, 0. An empty list makes the
                 // indexer throw, and the catch then stops the timer for good.
                 if (currentPicID >= currentPicURLs.Count) currentPicID = 0;
                 SetCurrentPic(currentPicURLs[currentPicID]);
