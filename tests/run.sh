@@ -8,4 +8,9 @@ OUT=tests/PriveRix.Tests/bin/Debug/net48
 find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48" -maxdepth 1 -type f -exec cp {} "$OUT/" \;
 export MONO_IOMAP=all
 export MONO_REGISTRY_PATH=$(mktemp -d)
-xvfb-run -a mono "$OUT/xunit.console.exe" "$OUT/PriveRix.Tests.dll" -noshadow -parallel none
+set +e
+xvfb-run -a mono "$OUT/xunit.console.exe" "$OUT/PriveRix.Tests.dll" -noshadow -parallel none | tee "$OUT/xunit.txt"
+status=${PIPESTATUS[0]}
+read total errors failed skipped < <(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' "$OUT/xunit.txt" | tail -1 | tr -dc '0-9 ' | tr -s ' ')
+echo "xunit: $((total - errors - failed - skipped)) passed, $((errors + failed)) failed, $skipped skipped"
+exit $status

@@ -1,5 +1,7 @@
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
+using PriveRix.Common;
 using PriveRix.UI;
 using PriveRixBase.Common;
 using Xunit;
@@ -49,6 +51,46 @@ namespace PriveRix.Tests
                 Assert.Equal("secret1", Ui.Get<TextBox>(again, "Tb_Password").Text);
                 Assert.True(Ui.Get<CheckBox>(again, "Cb_PassWord").Checked);
                 Assert.False(Ui.Get<CheckBox>(again, "Cb_AutoLogin").Checked);
+            }
+        }
+
+        [Fact]
+        public void MainWindow_OpensOnTheServiceTab_EachTabShowsItsPanel_AndCloseAsksFirst()
+        {
+            PublicInfo.servicepanel = null;
+            PublicInfo.taxtoolspanel = null;
+            PublicInfo.policypanel = null;
+            PublicInfo.softwaredrivenpanel = null;
+            Frm_Main main = PublicInfo.FrmMain = new Frm_Main();
+            try
+            {
+                main.Show();
+                Panel content = Ui.Get<Panel>(main, "Pl_Content");
+                Assert.Same(PublicInfo.servicepanel, content.Controls[0]);
+                Ui.Call(main, "Btn_TaxTools_Click");
+                Assert.Same(PublicInfo.taxtoolspanel, Assert.Single(content.Controls.Cast<Control>()));
+                Ui.Call(main, "Btn_Policy_Click");
+                Assert.Same(PublicInfo.policypanel, Assert.Single(content.Controls.Cast<Control>()));
+                Ui.Call(main, "Btn_SoftWare_Click");
+                Assert.Same(PublicInfo.softwaredrivenpanel, Assert.Single(content.Controls.Cast<Control>()));
+                Ui.Call(main, "Btn_Service_Click");
+                Assert.Same(PublicInfo.servicepanel, Assert.Single(content.Controls.Cast<Control>()));
+
+                Assert.Single(Ui.Answer(DialogResult.No, () => Ui.Call(main, "Btn_Close_Click")));
+                Assert.False(main.IsDisposed);
+                Ui.Answer(DialogResult.Yes, () => Ui.Call(main, "Btn_Close_Click"));
+                Assert.True(main.IsDisposed);
+            }
+            finally
+            {
+                main.Dispose();
+                PublicInfo.FrmMain = null;
+                foreach (Control panel in new Control[] { PublicInfo.servicepanel, PublicInfo.taxtoolspanel, PublicInfo.policypanel, PublicInfo.softwaredrivenpanel })
+                    panel?.Dispose();
+                PublicInfo.servicepanel = null;
+                PublicInfo.taxtoolspanel = null;
+                PublicInfo.policypanel = null;
+                PublicInfo.softwaredrivenpanel = null;
             }
         }
     }
