@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using System.Windows.Forms;
 using PriveRixBase.Common;
 
@@ -31,17 +30,11 @@ namespace PriveRix_ServicePanel
             string areaCode = "";
             try
             {
-                StringBuilder sb = new StringBuilder(64);
-                ReadTaxCode.GetRealTaxCode(sb, ReadTaxCode.DllPath);
-                taxCode = sb.ToString();
+                taxCode = USBWatcher.ReadCode(ReadTaxCode.GetRealTaxCode);
                 if (taxCode != "")
                 {
-                    sb = new StringBuilder(64);
-                    ReadTaxCode.GetKpNo(sb, ReadTaxCode.DllPath);
-                    kpNo = sb.ToString();
-                    sb = new StringBuilder(64);
-                    ReadTaxCode.GetAreaCode(sb, ReadTaxCode.DllPath);
-                    areaCode = sb.ToString();
+                    kpNo = USBWatcher.ReadCode(ReadTaxCode.GetKpNo);
+                    areaCode = USBWatcher.ReadCode(ReadTaxCode.GetAreaCode);
                 }
             }
             catch (Exception ex)

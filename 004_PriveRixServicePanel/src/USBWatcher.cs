@@ -24,7 +24,7 @@ namespace PriveRix_ServicePanel
             usbChanged = handler;
             try
             {
-                lastTaxCode = ReadCode();
+                lastTaxCode = ReadCode(ReadTaxCode.GetRealTaxCode);
             }
             catch
             {
@@ -52,10 +52,13 @@ namespace PriveRix_ServicePanel
         #endregion
 
         #region 读取设备
-        private static string ReadCode()
+        /// <summary>
+        /// 通过ReadTaxCode的一个读取函数读出一项设备信息（缓冲64字符）
+        /// </summary>
+        internal static string ReadCode(Action<StringBuilder, string> read)
         {
             StringBuilder sb = new StringBuilder(64);
-            ReadTaxCode.GetRealTaxCode(sb, ReadTaxCode.DllPath);
+            read(sb, ReadTaxCode.DllPath);
             return sb.ToString();
         }
 
@@ -63,7 +66,7 @@ namespace PriveRix_ServicePanel
         {
             try
             {
-                string taxCode = ReadCode();
+                string taxCode = ReadCode(ReadTaxCode.GetRealTaxCode);
                 if (taxCode != lastTaxCode)
                 {
                     lastTaxCode = taxCode;
