@@ -302,7 +302,7 @@ namespace PriveRix.Tests
         [Fact]
         public void ResetPassword_MaskedPhoneSmsCodeAndNewPassword_ReplacesTheOldOne()
         {
-            string tel = "1862468" + random.Next(0, 10000).ToString("D4").Replace("2468", "1357");
+            string tel = "13912341234";
             string name = NewUser("oldpass1", tel);
             using (Frm_Login login = new Frm_Login())
             {
@@ -310,7 +310,7 @@ namespace PriveRix.Tests
                 Ui.Call(login, "Lb_PassWord_Click");
                 Fill(login, "Tb_ResetUser", name);
                 Assert.Empty(Say(login, "BT_CheckerUser_Click"));
-                Assert.Equal("186*****" + tel.Substring(7), F<Label>(login, "Lb_Tel").Text);
+                Assert.Equal("139*****1234", F<Label>(login, "Lb_Tel").Text);
                 Assert.True(F<Panel>(login, "Pl_ResetPwd2").Visible);
 
                 Assert.Empty(Say(login, "Bt_GetCode_Click"));

@@ -652,7 +652,7 @@ namespace PriveRix.UI
                         return;
                     }
                     Teltemp = result.data;
-                    Lb_Tel.Text = Teltemp.Replace(Teltemp.Substring(3, 4), "*****");
+                    Lb_Tel.Text = Teltemp.Remove(3, 4).Insert(3, "*****");
                     Pl_ResetPwd1.Hide();
                     Pl_ResetPwd2.Show();
                 }
