@@ -139,6 +139,7 @@ namespace PriveRix_PolicyPanel
                 {
                     _response.GetResponseStream().CopyTo(st_image);
                 }
+                st_image.Position = 0;
 
                 // A failed download is only logged and adds nothing to Images, so the same index
                 // is requested again on its next turn.

@@ -233,6 +233,7 @@ namespace SelriLix
                 {
                     var image = new System.IO.MemoryStream();
                     response.GetResponseStream().CopyTo(image);
+                    image.Position = 0;
                     Pb_tools.BackgroundImage = Image.FromStream(image);
                 }
             }
