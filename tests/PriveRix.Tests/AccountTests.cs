@@ -214,6 +214,11 @@ namespace PriveRix.Tests
                 Assert.Equal("欢迎使用航信云诺服务平台！", F<Label>(main, "Lb_Tips").Text);
                 DataRow row = SQLiteHelper.GetDataTable("select * from T_USERLOGININFO").Rows.Cast<DataRow>().Single();
                 Assert.Equal(new[] { name, "secret1", "0", "1" }, row.ItemArray.Select(o => o.ToString()));
+
+                // Without 记住密码 (nor auto login) the password is not kept.
+                Assert.Empty(Login(name));
+                row = SQLiteHelper.GetDataTable("select * from T_USERLOGININFO").Rows.Cast<DataRow>().Single();
+                Assert.Equal(new[] { name, "", "0", "0" }, row.ItemArray.Select(o => o.ToString()));
             }
         }
 

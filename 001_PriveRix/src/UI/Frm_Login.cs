@@ -17,6 +17,7 @@ namespace PriveRix.UI
         private bool m_aeroEnabled;                     // variables for checking Aero enabled
 
         private int CountDownMin = 60;                 //短信时间限制
+        private int ResetCountDownMin = 60;            //重置密码短信时间限制
         private string Teltemp="";
 
         public Frm_Login()
@@ -453,10 +454,12 @@ namespace PriveRix.UI
                 if(this.Cb_PassWord.Checked==true)
                     savePassWord="1";
                 
+                // 仅在记住密码或自动登录（启动时用它登录）时保存密码
+                string passWord = (savePassWord == "1" || autoLogin == "1") ? this.Tb_Password.Text : "";
 
                 sql = "insert into T_USERLOGININFO(UserName,PassWord,AutoLogin,IsSavePassWord) values('{0}','{1}',{2},{3})";
                 // 保存
-                sql = string.Format(sql, this.Tb_UserName.Text.Replace("'", "''"), this.Tb_Password.Text.Replace("'", "''"), autoLogin, savePassWord);
+                sql = string.Format(sql, this.Tb_UserName.Text.Replace("'", "''"), passWord.Replace("'", "''"), autoLogin, savePassWord);
                 SQLiteHelper.ExecuteNonQuery(sql);
 
             }
@@ -530,6 +533,7 @@ namespace PriveRix.UI
                         this.CountDownMin--;
                     }
 
+                    this.Btn_GetValidCode.Enabled = false;
                     Tm_CountDown.Start();
 
                 }
@@ -663,6 +667,7 @@ namespace PriveRix.UI
             }
             catch (Exception ex)
             {
+                MessageBox.Show("异常错误！获取手机号码失败！");
                 LogOpera.WriteLogFile("找回密码:获取用户手机号码", ex.ToString());
             }
         }
@@ -727,12 +732,13 @@ namespace PriveRix.UI
 
                     VALIDCODE_RESULT_JSON returnResult = vcs.ValidCodeSend(Teltemp.Trim(), PriveRixBase.Common.StaticUtils.msgTemplate);
 
-                    if (CountDownMin > 0)
+                    if (ResetCountDownMin > 0)
                     {
-                        this.Bt_GetCode.Text = "等待" + this.CountDownMin.ToString() + "秒";
-                        this.CountDownMin--;
+                        this.Bt_GetCode.Text = "等待" + this.ResetCountDownMin.ToString() + "秒";
+                        this.ResetCountDownMin--;
                     }
 
+                    this.Bt_GetCode.Enabled = false;
                     Tm_ResetCountTime.Start();
 
                 }
@@ -756,14 +762,14 @@ namespace PriveRix.UI
         /// <param name="e"></param>
         private void Tm_ResetCountTime_Tick(object sender, EventArgs e)
         {
-            if (CountDownMin > 0)
+            if (ResetCountDownMin > 0)
             {
-                this.Bt_GetCode.Text = "等待" + this.CountDownMin.ToString() + "秒";
-                this.CountDownMin--;
+                this.Bt_GetCode.Text = "等待" + this.ResetCountDownMin.ToString() + "秒";
+                this.ResetCountDownMin--;
             }
             else
             {
-                CountDownMin = 60;
+                ResetCountDownMin = 60;
                 this.Bt_GetCode.Enabled = true;
                 this.Bt_GetCode.Text = "获取验证码";
                 this.Tm_ResetCountTime.Stop();
@@ -801,11 +807,16 @@ namespace PriveRix.UI
                     PasswordResetService prs = new PasswordResetService();
                     AUTH_USER user = new AUTH_USER();
                     user.name = Tb_ResetUser.Text;
-                    user.pwd = Tb_NewPwd.Text;
+                    user.pwd = Tb_NewPwd.Text.Trim();
                     PWD_RESET_RESULT result = prs.PasswordRest(user);
                     if (result.statusCode == 0)
                     {
                         MessageBox.Show("密码重置成功！");
+                        Lb_ResetReturn_Click(sender, e);
+                    }
+                    else
+                    {
+                        MessageBox.Show(result.message);
                     }
                 }
                 else

@@ -144,7 +144,7 @@ namespace PriveRix.UI
                         this.Location = new Point(0, this.Location.Y);
                         break;
                     case AnchorStyles.Right:
-                        StaticUtils.AnimateWindow(this.Handle, 200, StaticUtils.AW_SLIDE | StaticUtils.AW_HOR_POSITIVE);
+                        StaticUtils.AnimateWindow(this.Handle, 200, StaticUtils.AW_SLIDE | StaticUtils.AW_HOR_NEGATIVE);
                         this.Location = new Point(Screen.PrimaryScreen.Bounds.Width - this.Width, this.Location.Y);
                         break;
                 }

@@ -40,6 +40,7 @@ namespace PriveRix.UI
             SymeLia.PrintConfig printconfigform = new SymeLia.PrintConfig();
             // Modal, so this dialog waits until print setup closes.
             printconfigform.ShowDialog();
+            printconfigform.Dispose();
         }
     }
 }
