@@ -76,8 +76,9 @@ namespace SymeLia
         {
             Bt_PtfpInvoiceB.BackColor = Color.SkyBlue;
             Bt_PtfpInvoiceJ.BackColor = this.panel1.BackColor;
-            // Only one issuing form is hosted at a time, so the previous one is removed before the
-            // new one is added.
+            // Only one issuing form is hosted at a time, so the previous one is disposed and removed
+            // before the new one is added.
+            while (panel3.Controls.Count > 0) panel3.Controls[0].Dispose();
             panel3.Controls.Clear();
             Frm_PtfpInvoiceB _invoice = new Frm_PtfpInvoiceB(goldtax, this);
             // A form must stop being top-level before it can be added to a panel's Controls.
@@ -94,6 +95,7 @@ namespace SymeLia
         {
             Bt_PtfpInvoiceJ.BackColor = Color.SkyBlue;
             Bt_PtfpInvoiceB.BackColor = this.panel1.BackColor;
+            while (panel3.Controls.Count > 0) panel3.Controls[0].Dispose();
             panel3.Controls.Clear();
             Frm_PtfpInvoiceJ _invoice = new Frm_PtfpInvoiceJ(goldtax, this);
             _invoice.TopLevel = false;
@@ -131,6 +133,9 @@ namespace SymeLia
             // The card must be opened before the default regular-invoice form is built, because
             // that form receives goldtax.
             InitGoldTax();            
+            // InitGoldTax has closed the form when the card did not open.
+            if (goldtax.RetCode.ToString() != "1011")
+                return;
             panel3.Controls.Clear();
             Frm_PtfpInvoiceB _invoice = new Frm_PtfpInvoiceB(goldtax, this);
             _invoice.TopLevel = false;

@@ -115,26 +115,25 @@ namespace SymeLia
                 {
                     if (fom.Dgv_GoodsList.Rows[i].Selected)
                     {
-                        // Fixed grid columns: 0 name, 1 specification, 2 the value from Tb_Unit, 6
-                        // rate, 8 tax code, 9 relief flag and 10 relief text. The parent grids
-                        // must keep this column order.
-                        fom.Dgv_GoodsList.Rows[i].Cells[0].Value = this.Tb_ssflmc.Text;
+                        // Fixed grid columns: 0 goods name, 1 specification, 2 the value from
+                        // Tb_Unit, 6 rate, 8 tax code, 9 relief flag and 10 relief type. The parent
+                        // grids must keep this column order.
+                        fom.Dgv_GoodsList.Rows[i].Cells[0].Value = this.Tb_Spmc.Text;
                         fom.Dgv_GoodsList.Rows[i].Cells[1].Value = this.Tb_Standard.Text;
                         fom.Dgv_GoodsList.Rows[i].Cells[2].Value = this.Tb_Unit.Text;
                         fom.Dgv_GoodsList.Rows[i].Cells[8].Value = this.Tb_Ssflm.Text;
 
-                        // Any text other than 不享受, including an empty box, counts as taking the
-                        // relief. It sets flag 1 and the text 免税, whatever Cmb_yhlx shows.
-                        if (Cmb_yhzc.Text.Equals("不享受"))
+                        // Only 享受 takes the relief: flag 1 and the relief type Cmb_yhlx shows. Any
+                        // other text, an empty box included, sets flag 0 and clears the type.
+                        if (!Cmb_yhzc.Text.Equals("享受"))
                         {
-                            // Column 10 is not cleared here, so text written by an earlier save
-                            // stays in the row.
                             fom.Dgv_GoodsList.Rows[i].Cells[9].Value = 0;
+                            fom.Dgv_GoodsList.Rows[i].Cells[10].Value = null;
                         }
                         else
                         {
                             fom.Dgv_GoodsList.Rows[i].Cells[9].Value = 1;
-                            fom.Dgv_GoodsList.Rows[i].Cells[10].Value = "免税";
+                            fom.Dgv_GoodsList.Rows[i].Cells[10].Value = Cmb_yhlx.Text;
                         }
                         // The rate is stored as the combo text with its percent sign, for example
                         // "17%", not as a number.
@@ -152,19 +151,20 @@ namespace SymeLia
                 {
                     if (fom.Dgv_GoodsList.Rows[i].Selected)
                     {
-                        fom.Dgv_GoodsList.Rows[i].Cells[0].Value = this.Tb_ssflmc.Text;
+                        fom.Dgv_GoodsList.Rows[i].Cells[0].Value = this.Tb_Spmc.Text;
                         fom.Dgv_GoodsList.Rows[i].Cells[1].Value = this.Tb_Standard.Text;
                         fom.Dgv_GoodsList.Rows[i].Cells[2].Value = this.Tb_Unit.Text;
                         fom.Dgv_GoodsList.Rows[i].Cells[8].Value = this.Tb_Ssflm.Text;
 
-                        if (Cmb_yhzc.Text.Equals("不享受"))
+                        if (!Cmb_yhzc.Text.Equals("享受"))
                         {
                             fom.Dgv_GoodsList.Rows[i].Cells[9].Value = 0;
+                            fom.Dgv_GoodsList.Rows[i].Cells[10].Value = null;
                         }
                         else
                         {
                             fom.Dgv_GoodsList.Rows[i].Cells[9].Value = 1;
-                            fom.Dgv_GoodsList.Rows[i].Cells[10].Value = "免税";
+                            fom.Dgv_GoodsList.Rows[i].Cells[10].Value = Cmb_yhlx.Text;
                         }
                         fom.Dgv_GoodsList.Rows[i].Cells[6].Value = Cmb_sl.Text;
                     }
@@ -178,19 +178,20 @@ namespace SymeLia
                 {
                     if (fom.Dgv_GoodsList.Rows[i].Selected)
                     {
-                        fom.Dgv_GoodsList.Rows[i].Cells[0].Value = this.Tb_ssflmc.Text;
+                        fom.Dgv_GoodsList.Rows[i].Cells[0].Value = this.Tb_Spmc.Text;
                         fom.Dgv_GoodsList.Rows[i].Cells[1].Value = this.Tb_Standard.Text;
                         fom.Dgv_GoodsList.Rows[i].Cells[2].Value = this.Tb_Unit.Text;
                         fom.Dgv_GoodsList.Rows[i].Cells[8].Value = this.Tb_Ssflm.Text;
 
-                        if (Cmb_yhzc.Text.Equals("不享受"))
+                        if (!Cmb_yhzc.Text.Equals("享受"))
                         {
                             fom.Dgv_GoodsList.Rows[i].Cells[9].Value = 0;
+                            fom.Dgv_GoodsList.Rows[i].Cells[10].Value = null;
                         }
                         else
                         {
                             fom.Dgv_GoodsList.Rows[i].Cells[9].Value = 1;
-                            fom.Dgv_GoodsList.Rows[i].Cells[10].Value = "免税";
+                            fom.Dgv_GoodsList.Rows[i].Cells[10].Value = Cmb_yhlx.Text;
                         }
                         fom.Dgv_GoodsList.Rows[i].Cells[6].Value = Cmb_sl.Text;
                     }

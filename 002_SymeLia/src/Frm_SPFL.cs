@@ -55,6 +55,7 @@ namespace SymeLia
                 {
                     nodes.Add(new TreeNode(reader.GetString(0)));
                 }
+                reader.Close();
             }
 
             if (e.Node.Level == 1)
@@ -72,6 +73,7 @@ namespace SymeLia
                 {
                     nodes.Add(new TreeNode(reader.GetString(0)));
                 }
+                reader.Close();
                 e.Node.Expand();
                 
                 // The trailing % lists every descendant of the node in the grid, not only direct
@@ -98,6 +100,7 @@ namespace SymeLia
                 {
                     nodes.Add(new TreeNode(reader.GetString(0)));
                 }
+                reader.Close();
                 e.Node.Expand();
                 string tablevalue = "select * from BM_SPFL  where bm like '"+(e.Node.Parent.Index + 1)+ string.Format("{0:D2}", e.Node.Index + 1) + "%'";
                 dataGridView1.DataSource = SQLiteHelper.GetDataTable(tablevalue);
@@ -116,6 +119,7 @@ namespace SymeLia
                 {
                     nodes.Add(new TreeNode(reader.GetString(0)));
                 }
+                reader.Close();
                 e.Node.Expand();
                 string tablevalue = "select * from BM_SPFL  where bm like '" + (e.Node.Parent.Parent.Index + 1) + string.Format("{0:D2}", e.Node.Parent.Index + 1) + string.Format("{0:D2}", e.Node.Index + 1) + "%'";
                 dataGridView1.DataSource = SQLiteHelper.GetDataTable(tablevalue);
@@ -132,6 +136,7 @@ namespace SymeLia
                 {
                     nodes.Add(new TreeNode(reader.GetString(0)));
                 }
+                reader.Close();
                 e.Node.Expand();
                 string tablevalue = "select * from BM_SPFL  where bm like '" + (e.Node.Parent.Parent.Parent.Index + 1) + string.Format("{0:D2}", e.Node.Parent.Parent.Index + 1) + string.Format("{0:D2}", e.Node.Parent.Index + 1) + string.Format("{0:D2}", e.Node.Index + 1) + "%'";
                 dataGridView1.DataSource = SQLiteHelper.GetDataTable(tablevalue);

@@ -189,6 +189,7 @@ namespace PriveRix.Tests
             Assert.Equal(new[] { "必须选择商品税务编码" }, Ui.Answer(DialogResult.OK, () => Ui.Call(detail, "Bt_Save_Click")));
             Assert.False(detail.IsDisposed);
 
+            detail.Tb_Spmc.Text = "记账软件";
             detail.Tb_ssflmc.Text = "软件开发服务";
             detail.Tb_Standard.Text = "V2";
             detail.Tb_Unit.Text = "套";
@@ -199,7 +200,7 @@ namespace PriveRix.Tests
 
             Assert.True(detail.IsDisposed);
             foreach (int i in new[] { 0, 2 })
-                Assert.Equal(new object[] { "软件开发服务", "V2", "套", "6%", "304020101", 0 },
+                Assert.Equal(new object[] { "记账软件", "V2", "套", "6%", "304020101", 0 },
                     new[] { 0, 1, 2, 6, 8, 9 }.Select(c => grid.Rows[i].Cells[c].Value));
             Assert.Equal(new object[] { "乙", null, null, null }, new[] { 0, 1, 8, 9 }.Select(c => grid.Rows[1].Cells[c].Value));
         }
@@ -241,14 +242,18 @@ namespace PriveRix.Tests
             }
         }
 
-        /// <summary>Save marks a line with relief (flag 1, text 免税) unless 不享受 is chosen, whichever goods grid holds it.</summary>
+        /// <summary>
+        /// Save marks a line with relief (flag 1 and the chosen relief type) only when 享受 is chosen,
+        /// whichever goods grid holds it; the relief box left empty is no relief.
+        /// </summary>
         [Theory]
         [InlineData("Frm_PtfpInvoiceB", "不享受", 0, null)]
-        [InlineData("Frm_PtfpInvoiceB", "享受", 1, "免税")]
+        [InlineData("Frm_PtfpInvoiceB", "", 0, null)]
+        [InlineData("Frm_PtfpInvoiceB", "享受", 1, "出口退税")]
         [InlineData("Frm_PtfpInvoiceJ", "不享受", 0, null)]
-        [InlineData("Frm_PtfpInvoiceJ", "享受", 1, "免税")]
+        [InlineData("Frm_PtfpInvoiceJ", "享受", 1, "出口退税")]
         [InlineData("Frm_GoodsList", "不享受", 0, null)]
-        [InlineData("Frm_GoodsList", "享受", 1, "免税")]
+        [InlineData("Frm_GoodsList", "享受", 1, "出口退税")]
         public void Save_WritesTheReliefFlagAndText_IntoTheGridOfEachKindOfParent(string parent, string relief, int flag, string text)
         {
             Form owner;
@@ -269,7 +274,7 @@ namespace PriveRix.Tests
             Frm_GoodsDetail detail = ChooseLines(owner, grid, new[] { "大米", "小麦" }, 0);
             detail.Tb_Ssflm.Text = "101010101";
             detail.Cmb_yhzc.Text = relief;
-            detail.Cmb_yhlx.Text = "免税";
+            detail.Cmb_yhlx.Text = "出口退税";
             Ui.Call(detail, "Bt_Save_Click");
 
             Assert.True(detail.IsDisposed);
