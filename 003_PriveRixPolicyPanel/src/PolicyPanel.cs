@@ -55,7 +55,9 @@ namespace PriveRix_PolicyPanel
             if (ArticleData != null)
             {
 
-                // Cleared first so a refresh does not append a second copy of every bar.
+                // Cleared first so a refresh does not append a second copy of every bar; the old
+                // bars are disposed.
+                while (panelAticle.Controls.Count > 0) panelAticle.Controls[0].Dispose();
                 panelAticle.Controls.Clear();
                 for (int i = 0; i < ArticleData.Count; i++)
                 {
@@ -107,9 +109,9 @@ namespace PriveRix_PolicyPanel
         /// <param name="title">图片文章标题</param>
         private void SetCurrentPic(int index, string URL, string title)
         {
-            // Images fills in the order downloads finish, so index i is served from it only once
-            // more than i pictures have arrived; until then each tick starts another request.
-            if (Images.Count > index)
+            // Images keeps each picture under its photo's index, so index i is served from it once
+            // its own download has arrived; until then each tick starts another request.
+            if (Images.ContainsKey(index))
             {
                 PicBox.BackgroundImage = Images[index];
                 Lb_Info.Text = title;
@@ -118,7 +120,7 @@ namespace PriveRix_PolicyPanel
             {
 
                 HttpWebRequest _webrequest = (HttpWebRequest)WebRequest.Create(URL);
-                _webrequest.BeginGetResponse(new AsyncCallback(DownloadFinished), _webrequest);
+                _webrequest.BeginGetResponse(new AsyncCallback(ar => DownloadFinished(ar, index)), _webrequest);
 
                 Lb_Info.Text = title;
             }
@@ -128,7 +130,8 @@ namespace PriveRix_PolicyPanel
         /// 下载网络图片
         /// </summary>
         /// <param name="ar"></param>
-        private void DownloadFinished(IAsyncResult ar)
+        /// <param name="index">图片索引</param>
+        private void DownloadFinished(IAsyncResult ar, int index)
         {
             try
             {
@@ -144,9 +147,14 @@ namespace PriveRix_PolicyPanel
                 // A failed download is only logged and adds nothing to Images, so the same index
                 // is requested again on its next turn.
                 Image image = Image.FromStream(st_image);
-                Images.Add(image);
-
-                PicBox.BackgroundImage = image;
+                // This runs on a pool thread, so Images and PicBox are set on the UI thread; the
+                // picture shows only while its photo is still the current one.
+                this.BeginInvoke((MethodInvoker)delegate
+                {
+                    Images[index] = image;
+                    if (currentPicID - 1 == index)
+                        PicBox.BackgroundImage = image;
+                });
             }
             catch (Exception ex)
             {
@@ -284,7 +292,7 @@ namespace PriveRix_PolicyPanel
         /// <summary>
         /// 轮播图片容器
         /// </summary>
-        private List<Image> Images = new List<Image>();
+        private Dictionary<int, Image> Images = new Dictionary<int, Image>();
         /// <summary>
         /// 当前图片索引
         /// </summary>

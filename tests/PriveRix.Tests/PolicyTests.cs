@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using PriveRix.Common;
@@ -57,7 +58,7 @@ namespace PriveRix.Tests
             carouselStarted = F<Timer>(panel, "Tm_Pic").Enabled;
             F<Timer>(panel, "Tm_Pic").Stop();
             if (carouselStarted)
-                Assert.True(Ui.WaitFor(() => F<List<Image>>(panel, "Images").Count == 1));
+                Assert.True(Ui.WaitFor(() => F<Dictionary<int, Image>>(panel, "Images").Count == 1));
             return panel;
         }
 
@@ -95,7 +96,7 @@ namespace PriveRix.Tests
 
             Label info = F<Label>(panel, "Lb_Info");
             Panel picture = F<Panel>(panel, "PicBox");
-            List<Image> images = F<List<Image>>(panel, "Images");
+            Dictionary<int, Image> images = F<Dictionary<int, Image>>(panel, "Images");
             Assert.Equal("增值税税率调整", info.Text);
             Assert.True(Ui.WaitFor(() => picture.BackgroundImage == images[0]));
             Assert.True(carouselStarted);
@@ -110,6 +111,24 @@ namespace PriveRix.Tests
             Assert.Equal("增值税税率调整", info.Text);
             Assert.Same(images[0], picture.BackgroundImage);
             Assert.Equal(3, images.Count);
+        }
+
+        [Fact]
+        public void APictureRequestedTwiceBeforeItArrives_IsKeptOnce_SoTheNextPhotoGetsItsOwnPicture()
+        {
+            PolicyPanel panel = OpenTab();
+            Dictionary<int, Image> images = F<Dictionary<int, Image>>(panel, "Images");
+            Panel picture = F<Panel>(panel, "PicBox");
+            Ui.Call(panel, "Tm_Pic_Tick");
+            typeof(PolicyPanel).GetField("currentPicID", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(panel, 1);
+            Ui.Call(panel, "Tm_Pic_Tick");
+            Assert.True(Ui.WaitFor(() => images.Count == 2 && picture.BackgroundImage == images[1]));
+            Ui.WaitFor(() => false, 500);
+
+            Ui.Call(panel, "Tm_Pic_Tick");
+            Assert.Equal("发票管理新规", F<Label>(panel, "Lb_Info").Text);
+            Assert.Equal(2, images.Count);
+            Assert.True(Ui.WaitFor(() => images.Count == 3 && picture.BackgroundImage == images[2]));
         }
 
         [Theory]
