@@ -75,6 +75,8 @@ namespace SelriLix
                     }
                 }
 
+                // The old bars are disposed before the list is refilled.
+                while (Pl_Buttom.Controls.Count > 0) Pl_Buttom.Controls[0].Dispose();
                 Pl_Buttom.Controls.Clear();
                 for (int i = 0; i < tList.Count; i++)
                 {
@@ -234,7 +236,9 @@ namespace SelriLix
                     var image = new System.IO.MemoryStream();
                     response.GetResponseStream().CopyTo(image);
                     image.Position = 0;
-                    Pb_tools.BackgroundImage = Image.FromStream(image);
+                    Image picture = Image.FromStream(image);
+                    // This runs on a pool thread, so the banner is set on the UI thread.
+                    Pb_tools.BeginInvoke((MethodInvoker)delegate { Pb_tools.BackgroundImage = picture; });
                 }
             }
             catch (Exception ex)
@@ -253,8 +257,9 @@ namespace SelriLix
             try
             {
                 // currentPicID names the next picture to show; InitPicBox sets it to 1 after showing
-                // picture 0, so with two URLs the ticks show 1, 0, 1, 0. An empty list makes the
-                // indexer throw, and the catch then stops the timer for good.
+                // picture 0, so with two URLs the ticks show 1, 0, 1, 0. A category without pictures
+                // shows none, and the timer goes on for the next category.
+                if (currentPicURLs.Count == 0) return;
                 if (currentPicID >= currentPicURLs.Count) currentPicID = 0;
                 SetCurrentPic(currentPicURLs[currentPicID]);
                 currentPicID++;
