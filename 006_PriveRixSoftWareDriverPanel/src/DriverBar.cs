@@ -141,7 +141,9 @@ namespace PriveRix_SoftWareDriverPanel
                         Application.DoEvents();
                         outs.Write(buffers, 0, l);
                         l = ins.Read(buffers, 0, buffers.Length);
-                        onDownLoadProgress(100, (int)((float)allReadLength / (float)totalBytes * 100), "" );
+                        // Without a content length (-1) there is no percentage to show.
+                        if (totalBytes > 0)
+                            onDownLoadProgress(100, (int)((float)allReadLength / (float)totalBytes * 100), "" );
                     }
                     outs.Close();
                     ins.Close();
@@ -152,6 +154,10 @@ namespace PriveRix_SoftWareDriverPanel
                 catch(Exception ex)
                 {
                     LogOpera.WriteLogFile("驱动下载:驱动下载驱动", ex.ToString());
+                    // The partial file and the response are released; a close that fails again
+                    // (a full disk) is ignored, the failure is logged above.
+                    try { if (outs != null) outs.Close(); } catch { }
+                    try { if (ins != null) ins.Close(); } catch { }
                     endDownLoadProgress();
                 }
             }
@@ -183,13 +189,13 @@ namespace PriveRix_SoftWareDriverPanel
                         DownLoadthread.Abort();
                         downloader.outs.Close();
                         downloader.ins.Close();
+                        File.Delete(DownLoadFilePath);
                     }
                     catch (Exception ex)
                     {
                         LogOpera.WriteLogFile("驱动下载:取消下载驱动", ex.ToString());
                     }
                     
-                    File.Delete(DownLoadFilePath);
                     Bt_down.Enabled = true;
                     Bt_down.Visible = true;
                     Probar.Visible = false;

@@ -123,12 +123,12 @@ namespace PriveRix_SoftWareDriverPanel
                     DownLoadthread.Abort();
                     downloader.outs.Close();
                     downloader.ins.Close();
+                    File.Delete(DownLoadFilePath);
                 }
                 catch (Exception ex)
                 {
                     LogOpera.WriteLogFile("驱动下载:更多驱动取消下载", ex.ToString());
                 }
-                File.Delete(DownLoadFilePath);
                 Bt_down.Enabled = true;
                 Bt_down.Visible = true;
                 Probar.Visible = false;
@@ -174,7 +174,9 @@ namespace PriveRix_SoftWareDriverPanel
                         Application.DoEvents();
                         outs.Write(buffers, 0, l);
                         l = ins.Read(buffers, 0, buffers.Length);
-                        onDownLoadProgress(100, (int)((float)allReadLength / (float)totalBytes * 100), "");
+                        // Without a content length (-1) there is no percentage to show.
+                        if (totalBytes > 0)
+                            onDownLoadProgress(100, (int)((float)allReadLength / (float)totalBytes * 100), "");
                     }
                     outs.Close();
                     ins.Close();
@@ -185,6 +187,10 @@ namespace PriveRix_SoftWareDriverPanel
                 catch (Exception ex)
                 {
                     LogOpera.WriteLogFile("驱动下载:更多驱动下载驱动", ex.ToString());
+                    // The partial file and the response are released; a close that fails again
+                    // (a full disk) is ignored, the failure is logged above.
+                    try { if (outs != null) outs.Close(); } catch { }
+                    try { if (ins != null) ins.Close(); } catch { }
                     endDownLoadProgress();
                 }
             }

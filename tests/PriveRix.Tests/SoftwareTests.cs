@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
@@ -13,31 +15,42 @@ namespace PriveRix.Tests
 {
     /// <summary>
     /// Serves a 50 KB file of which it sends the first 10 KB at once and the rest only when
-    /// released, so a download can be caught half way.
+    /// released, so a download can be caught half way; chunked sends no length, drop resets the
+    /// connection on release instead.
     /// </summary>
     public sealed class HeldDownload : IDisposable
     {
-        private readonly HttpListener listener = new HttpListener();
+        private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         private readonly ManualResetEventSlim release = new ManualResetEventSlim();
         public readonly string Url;
 
-        public HeldDownload()
+        public HeldDownload(bool chunked = false, bool drop = false)
         {
-            string prefix = "http://127.0.0.1:" + StubFixture.FreePort() + "/";
-            Url = prefix + "files/held.exe";
-            listener.Prefixes.Add(prefix);
             listener.Start();
+            Url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/files/held.exe";
             new Thread(() =>
             {
                 try
                 {
-                    HttpListenerContext ctx = listener.GetContext();
-                    ctx.Response.ContentLength64 = 50 * 1024;
-                    ctx.Response.OutputStream.Write(new byte[10 * 1024], 0, 10 * 1024);
-                    ctx.Response.OutputStream.Flush();
-                    release.Wait(20000);
-                    ctx.Response.OutputStream.Write(new byte[40 * 1024], 0, 40 * 1024);
-                    ctx.Response.Close();
+                    using (Socket client = listener.AcceptSocket())
+                    using (NetworkStream net = new NetworkStream(client))
+                    {
+                        StreamReader request = new StreamReader(net, Encoding.ASCII);
+                        while (request.ReadLine().Length > 0)
+                        {
+                        }
+                        Send(net, "HTTP/1.1 200 OK\r\n" + (chunked ? "Transfer-Encoding: chunked" : "Content-Length: " + 50 * 1024) + "\r\nConnection: close\r\n\r\n");
+                        Part(net, 10 * 1024, chunked);
+                        release.Wait(20000);
+                        if (drop)
+                        {
+                            client.LingerState = new LingerOption(true, 0);
+                            return;
+                        }
+                        Part(net, 40 * 1024, chunked);
+                        if (chunked)
+                            Send(net, "0\r\n\r\n");
+                    }
                 }
                 catch (Exception)
                 {
@@ -45,12 +58,27 @@ namespace PriveRix.Tests
             }) { IsBackground = true }.Start();
         }
 
+        private static void Send(Stream net, string text)
+        {
+            byte[] bytes = Encoding.ASCII.GetBytes(text);
+            net.Write(bytes, 0, bytes.Length);
+        }
+
+        private static void Part(Stream net, int length, bool chunked)
+        {
+            if (chunked)
+                Send(net, length.ToString("x") + "\r\n");
+            net.Write(new byte[length], 0, length);
+            if (chunked)
+                Send(net, "\r\n");
+        }
+
         public void Release() => release.Set();
 
         public void Dispose()
         {
             release.Set();
-            listener.Close();
+            listener.Stop();
         }
     }
 
@@ -197,6 +225,47 @@ namespace PriveRix.Tests
             Ui.Call(frm, "Btn_Close_Click");
             Assert.True(frm.IsDisposed);
             Assert.False(Frm_MoreDriver.isOpen);
+        }
+
+        /// <summary>
+        /// A download with no length finishes and says so; one whose connection is cut half way ends
+        /// with the button back and lets go of the partial file. Both bars keep their own copy.
+        /// </summary>
+        [Theory]
+        [InlineData(false, true, false)]
+        [InlineData(true, true, false)]
+        [InlineData(false, false, true)]
+        [InlineData(true, false, true)]
+        public void Download_WithoutALengthFinishes_AndACutConnectionReleasesThePartialFile(bool more, bool chunked, bool drop)
+        {
+            using (HeldDownload held = new HeldDownload(chunked, drop))
+            {
+                SoftWareDriverPanel panel = ShowPanel();
+                Control bar = Bars<DriverBar>(panel)[0];
+                if (more)
+                {
+                    Ui.Call(panel, "Lkb_More_LinkClicked", null, null);
+                    bar = Bars<DriverMoreBar>(Application.OpenForms.OfType<Frm_MoreDriver>().Single())[0];
+                }
+                Ui.Call(bar, "SetUrl", held.Url);
+                string file = Path.Combine(Tmp, "held.exe");
+                File.Delete(file);
+                Button button = Ui.Get<Button>(bar, "Bt_down");
+                List<string> texts = Ui.Answer(DialogResult.OK, () =>
+                {
+                    Ui.Call(bar, "Bt_down_Click");
+                    Assert.True(Ui.WaitFor(() => File.Exists(file) && new FileInfo(file).Length > 0));
+                    held.Release();
+                    Assert.True(Ui.WaitFor(() => !Ui.Get<Thread>(bar, "DownLoadthread").IsAlive, 20000));
+                });
+                Assert.True(button.Visible);
+                Assert.Equal(drop ? new string[0] : new[] { Done }, texts);
+                if (!drop)
+                    Assert.Equal(50 * 1024, new FileInfo(file).Length);
+                using (new FileStream(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                {
+                }
+            }
         }
 
         /// <summary>
