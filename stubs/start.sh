@@ -19,6 +19,6 @@ STUB=$ROOT/stubs/ServiceStub
 mono "$STUB/bin/Debug/net48/ServiceStub.exe" --port 18090 --content "$STUB/content/content.json" \
     --files "$STUB/content/files" --state "$RUN/service-state.json" &
 trap 'kill $! 2>/dev/null' EXIT
-cd 001_PriveRix/bin/Debug/net48
+cd PriveRix/bin/Debug/net48
 if [ -n "$DISPLAY" ]; then mono PriveRix.exe; else xvfb-run -a mono PriveRix.exe; fi
 while grep -qs 'PriveRixUpdate[.]exe' /proc/[0-9]*/cmdline; do sleep 1; done
