@@ -163,7 +163,7 @@ namespace PriveRix_PolicyPanel
                     {
                         var v = 2;
                         // 4 is the byte size of the int passed by reference.
-                        StaticUtils.DwmSetWindowAttribute(this.Handle, 2, ref v, 4);
+                        StaticUtils.DwmSetWindowAttribute(this.Handle, StaticUtils.DWMWA_NCRENDERING_POLICY, ref v, 4);
                         StaticUtils.MARGINS margins = new StaticUtils.MARGINS()
                         {
                             bottomHeight = 1,

@@ -121,7 +121,7 @@ namespace PriveRix_SoftWareDriverPanel
                     if (m_aeroEnabled)
                     {
                         int v = 2;
-                        StaticUtils.DwmSetWindowAttribute(Handle, 2, ref v, 4);
+                        StaticUtils.DwmSetWindowAttribute(Handle, StaticUtils.DWMWA_NCRENDERING_POLICY, ref v, 4);
                         StaticUtils.MARGINS margins = new StaticUtils.MARGINS()
                         {
                             bottomHeight = 1,

@@ -304,14 +304,14 @@ namespace SelriLix
         {
             switch (m.Msg)
             {
-                // With composition on, this turns on non-client rendering (attribute 2 set to 2)
-                // and extends the frame one pixel on each side, which gives the borderless window
-                // a DWM shadow.
-                case 0x0085:                // WM_NCPAINT, box shadow
+                // With composition on, this turns on non-client rendering (DWMWA_NCRENDERING_POLICY
+                // set to 2) and extends the frame one pixel on each side, which gives the borderless
+                // window a DWM shadow.
+                case StaticUtils.WM_NCPAINT:    // box shadow
                     if (m_aeroEnabled)
                     {
                         int v = 2;
-                        StaticUtils.DwmSetWindowAttribute(Handle, 2, ref v, 4);
+                        StaticUtils.DwmSetWindowAttribute(Handle, StaticUtils.DWMWA_NCRENDERING_POLICY, ref v, 4);
                         StaticUtils.MARGINS margins = new StaticUtils.MARGINS()
                         {
                             bottomHeight = 1,

@@ -544,7 +544,7 @@ namespace PriveRix.UI
                     if (m_aeroEnabled)
                     {
                         var v = 2;
-                        StaticUtils.DwmSetWindowAttribute(this.Handle, 2, ref v, 4);
+                        StaticUtils.DwmSetWindowAttribute(this.Handle, StaticUtils.DWMWA_NCRENDERING_POLICY, ref v, 4);
                         StaticUtils.MARGINS margins = new StaticUtils.MARGINS()
                         {
                             bottomHeight = 1,
