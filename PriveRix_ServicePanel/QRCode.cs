@@ -14,8 +14,7 @@ namespace PriveRix_ServicePanel
             // Version 0 lets the encoder choose the smallest symbol that fits the text.
             qrCodeEncoder.QRCodeVersion = 0;
             qrCodeEncoder.QRCodeErrorCorrect = QRCodeEncoder.ERROR_CORRECTION.M;
-            Bitmap img = qrCodeEncoder.Encode(codeNumber);
-            return img;
+            return qrCodeEncoder.Encode(codeNumber);
         }
     }
 }

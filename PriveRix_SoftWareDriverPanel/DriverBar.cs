@@ -143,7 +143,7 @@ namespace PriveRix_SoftWareDriverPanel
                         l = ins.Read(buffers, 0, buffers.Length);
                         // Without a content length (-1) there is no percentage to show.
                         if (totalBytes > 0)
-                            onDownLoadProgress(100, (int)((float)allReadLength / (float)totalBytes * 100), "" );
+                            onDownLoadProgress(100, (int)((float)allReadLength / totalBytes * 100), "" );
                     }
                     outs.Close();
                     ins.Close();

@@ -23,7 +23,6 @@ namespace SymeLia
 
         private void Frm_SPFL_Load(object sender, EventArgs e)
         {
-            int i = this.TV_swfl.Nodes.Count;
             TreeNode nodes = new TreeNode("税收分类编码");
             // Only the root is created here; deeper levels fill in lazily when a node is selected.
             nodes.Tag = "1";

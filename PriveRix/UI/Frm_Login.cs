@@ -36,7 +36,7 @@ namespace PriveRix.UI
         {
 
             StaticUtils.ReleaseCapture();
-            StaticUtils.SendMessage((this).Handle, 0x0112, 0xF012, 0);
+            StaticUtils.SendMessage(this.Handle, 0x0112, 0xF012, 0);
         }
         #endregion
 
@@ -525,7 +525,7 @@ namespace PriveRix.UI
                 {
                     ValidCodeService vcs = new ValidCodeService();
 
-                    VALIDCODE_RESULT_JSON returnResult = vcs.ValidCodeSend(this.Tb_Tel.Text.Trim(), PriveRixBase.Common.StaticUtils.msgTemplate);
+                    vcs.ValidCodeSend(this.Tb_Tel.Text.Trim(), StaticUtils.msgTemplate);
 
                     if (CountDownMin > 0)
                     {
@@ -730,7 +730,7 @@ namespace PriveRix.UI
                 {
                     ValidCodeService vcs = new ValidCodeService();
 
-                    VALIDCODE_RESULT_JSON returnResult = vcs.ValidCodeSend(Teltemp.Trim(), PriveRixBase.Common.StaticUtils.msgTemplate);
+                    vcs.ValidCodeSend(Teltemp.Trim(), StaticUtils.msgTemplate);
 
                     if (ResetCountDownMin > 0)
                     {

@@ -59,7 +59,7 @@ namespace PriveRix.UI
                         ProcessStartInfo startInfo = new ProcessStartInfo();
                         startInfo.FileName = UpdateProgramPath;
                         startInfo.Arguments = QuoteArgument(update_result.data.lowest_version.version_desc) + " " + QuoteArgument(update_result.data.lowest_version.download_url);
-                        Process process = System.Diagnostics.Process.Start(startInfo);
+                        Process.Start(startInfo);
                         this.Close();
                     }
                     else if (StaticUtils.VersionCompare(StaticUtils.version, update_result.data.release_version.version_code).Equals("1"))
@@ -69,7 +69,7 @@ namespace PriveRix.UI
                             ProcessStartInfo startInfo = new ProcessStartInfo();
                             startInfo.FileName = UpdateProgramPath;
                             startInfo.Arguments = QuoteArgument(update_result.data.release_version.version_desc) + " " + QuoteArgument(update_result.data.release_version.download_url);
-                            Process process = System.Diagnostics.Process.Start(startInfo);
+                            Process.Start(startInfo);
                             this.Close();
                         }
                     }
@@ -80,7 +80,7 @@ namespace PriveRix.UI
                             ProcessStartInfo startInfo = new ProcessStartInfo();
                             startInfo.FileName = UpdateProgramPath;
                             startInfo.Arguments = QuoteArgument(update_result.data.beta_version.version_desc) + " " + QuoteArgument(update_result.data.beta_version.download_url);
-                            Process process = System.Diagnostics.Process.Start(startInfo);
+                            Process.Start(startInfo);
                             this.Close();
                         }
                     }
