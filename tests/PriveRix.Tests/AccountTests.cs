@@ -19,7 +19,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace PriveRix.Tests
 {
-    /// <summary>Issue 3: register, log in and out, saved login, password reset, update, messages, settings, offline.</summary>
+    /// <summary>Register, log in and out, saved login, password reset, update, messages, settings, offline.</summary>
     [Collection("stub")]
     public class AccountTests : IDisposable
     {
@@ -130,7 +130,7 @@ namespace PriveRix.Tests
                 "Tb_RegPassword", "secret1", "Tb_RegPassword_Confirm", "secret1", "Tb_ValidCode", code);
         }
 
-        // ---- job 1: register ----
+        // ---- register ----
 
         [Fact]
         public void Register_WithTheSmsCode_RegistersReturnsToLoginAndFillsTheName_AndATakenNameIsRefused()
@@ -192,7 +192,7 @@ namespace PriveRix.Tests
             Assert.Null(new PasswordResetService().GetTel(name).data);
         }
 
-        // ---- jobs 2 to 4: log in, saved login, log out ----
+        // ---- log in, saved login, log out ----
 
         [Fact]
         public void Login_GoodPassword_ClosesTheDialogShowsTheUserAndSavesTheCheckBoxes()
@@ -302,7 +302,7 @@ namespace PriveRix.Tests
             }
         }
 
-        // ---- job 5: reset the password ----
+        // ---- reset the password ----
 
         [Fact]
         public void ResetPassword_MaskedPhoneSmsCodeAndNewPassword_ReplacesTheOldOne()
@@ -354,7 +354,7 @@ namespace PriveRix.Tests
             Assert.Equal(0, new UserLoginService().Login(name, "oldpass1").statusCode);
         }
 
-        // ---- job 6: update check ----
+        // ---- update check ----
 
         [Theory]
         [InlineData("1.0.0.1", "1.0.0.0", "1.0.0.0", DialogResult.OK, "当前版本过低，系统将自动升级！", "lowest_version")]
@@ -401,7 +401,7 @@ namespace PriveRix.Tests
             }
         }
 
-        // ---- job 7: pushed messages ----
+        // ---- pushed messages ----
 
         [Fact]
         public void PushedMessages_EachOpensOnceAndTheIdMovesPastIt()
@@ -425,7 +425,7 @@ namespace PriveRix.Tests
             }
         }
 
-        // ---- job 8: settings ----
+        // ---- settings ----
 
         [Fact]
         public void Settings_ServiceHostAndVoucherPrinter_AreSavedInTheExeConfigAndShownAtTheNextOpen()
@@ -474,7 +474,7 @@ namespace PriveRix.Tests
             }
         }
 
-        // ---- job 9: offline ----
+        // ---- offline ----
 
         [Fact]
         public void Offline_LoginRegistrationAndAutoLogin_SayTheirErrorAndLogIt()

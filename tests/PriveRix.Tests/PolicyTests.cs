@@ -17,7 +17,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace PriveRix.Tests
 {
-    /// <summary>Issue 4: the policy tab's articles, picture carousel and favourites.</summary>
+    /// <summary>The policy tab's articles, picture carousel and favourites.</summary>
     [Collection("stub")]
     public class PolicyTests : IDisposable
     {
@@ -81,7 +81,7 @@ namespace PriveRix.Tests
 
         private static void OpenCollection(PolicyPanel panel) => Ui.Call(panel, "LkbCollection_LinkClicked", null, null);
 
-        // ---- job 1: articles and pictures ----
+        // ---- articles and pictures ----
 
         [Fact]
         public void OpeningTheTab_ListsTheArticlesAndRotatesThePictures()
@@ -170,7 +170,7 @@ namespace PriveRix.Tests
             }
         }
 
-        // ---- job 2: favourites on the tab ----
+        // ---- favourites on the tab ----
 
         [Fact]
         public void Favourite_TheStarSavesAndRemoves_AndLoggingInOrOutShowsEachUsersMarks()
@@ -232,7 +232,7 @@ namespace PriveRix.Tests
             Assert.Equal(new[] { "异常错误！" }, Say(listed, "Btn_Store_Click"));
         }
 
-        // ---- job 3: my favourites ----
+        // ---- my favourites ----
 
         [Fact]
         public void MyFavourites_ListsTheUsersFavourites_RemovesOne_AndOpensOnceAtATime()
@@ -262,7 +262,7 @@ namespace PriveRix.Tests
             Assert.Single(Application.OpenForms.OfType<Frm_Collect>());
         }
 
-        // ---- job 4: offline ----
+        // ---- offline ----
 
         [Fact]
         public void Offline_TheTabShowsItsOfflinePictureAndHidesTheLinks()
@@ -277,7 +277,7 @@ namespace PriveRix.Tests
             Assert.False(carouselStarted);
         }
 
-        // ---- job 5: links and article clicks ----
+        // ---- links and article clicks ----
 
         [Fact]
         public void LinksAndArticleClicks_WithNoBrowser_LetNoExceptionEscape()
