@@ -148,7 +148,7 @@ namespace SymeLia
         /// 弹出同上
         /// 弹出关闭函数
         /// </summary>
-        private void button1_Click_1(object sender, EventArgs e)
+        private void Bt_Close_Click(object sender, EventArgs e)
         {
             //多线程 关闭窗体
             Thread t_CloseGoldTax = new Thread(CloseGoldTax);
@@ -270,7 +270,7 @@ namespace SymeLia
             this.Bt_Close.Size = new System.Drawing.Size(24, 23);
             this.Bt_Close.TabIndex = 0;
             this.Bt_Close.UseVisualStyleBackColor = false;
-            this.Bt_Close.Click += new System.EventHandler(this.button1_Click_1);
+            this.Bt_Close.Click += new System.EventHandler(this.Bt_Close_Click);
             // 
             // panel3
             // 

@@ -211,7 +211,7 @@ namespace PriveRix.Tests
             Frm_ChoiceType choice = OpenChoice();
             GoldTax card = Ui.Get<GoldTax>(choice, "goldtax");
             Assert.Equal(1011, card.RetCode);
-            Ui.Call(choice, "button1_Click_1");
+            Ui.Call(choice, "Bt_Close_Click");
             Assert.True(choice.IsDisposed);
             Assert.True(Ui.WaitFor(() => card.RetCode != 1011));
         }

@@ -99,7 +99,7 @@ namespace PriveRix.Tests
                 Ui.Call(panel, "Btn_Kp_Click");
                 Frm_ChoiceType choice = Application.OpenForms.OfType<Frm_ChoiceType>().Single();
                 Assert.True(choice.Visible);
-                Ui.Call(choice, "button1_Click_1");
+                Ui.Call(choice, "Bt_Close_Click");
             }
         }
 
