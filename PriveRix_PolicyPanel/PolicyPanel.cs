@@ -55,10 +55,9 @@ namespace PriveRix_PolicyPanel
             if (ArticleData != null)
             {
 
-                // Cleared first so a refresh does not append a second copy of every bar; the old
-                // bars are disposed.
+                // The old bars are disposed first, which also removes them, so a refresh does not
+                // append a second copy of every bar.
                 while (panelAticle.Controls.Count > 0) panelAticle.Controls[0].Dispose();
-                panelAticle.Controls.Clear();
                 for (int i = 0; i < ArticleData.Count; i++)
                 {
                     AticleBar bar = new AticleBar();

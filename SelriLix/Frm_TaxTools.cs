@@ -75,9 +75,8 @@ namespace SelriLix
                     }
                 }
 
-                // The old bars are disposed before the list is refilled.
+                // The old bars are disposed, which also removes them, before the list is refilled.
                 while (Pl_Buttom.Controls.Count > 0) Pl_Buttom.Controls[0].Dispose();
-                Pl_Buttom.Controls.Clear();
                 for (int i = 0; i < tList.Count; i++)
                 {
                     ToolsBar t = new ToolsBar();

@@ -76,10 +76,9 @@ namespace SymeLia
         {
             Bt_PtfpInvoiceB.BackColor = Color.SkyBlue;
             Bt_PtfpInvoiceJ.BackColor = this.panel1.BackColor;
-            // Only one issuing form is hosted at a time, so the previous one is disposed and removed
-            // before the new one is added.
+            // Only one issuing form is hosted at a time, so the previous one is disposed, which also
+            // removes it, before the new one is added.
             while (panel3.Controls.Count > 0) panel3.Controls[0].Dispose();
-            panel3.Controls.Clear();
             Frm_PtfpInvoiceB _invoice = new Frm_PtfpInvoiceB(goldtax, this);
             // A form must stop being top-level before it can be added to a panel's Controls.
             _invoice.TopLevel = false;
@@ -96,7 +95,6 @@ namespace SymeLia
             Bt_PtfpInvoiceJ.BackColor = Color.SkyBlue;
             Bt_PtfpInvoiceB.BackColor = this.panel1.BackColor;
             while (panel3.Controls.Count > 0) panel3.Controls[0].Dispose();
-            panel3.Controls.Clear();
             Frm_PtfpInvoiceJ _invoice = new Frm_PtfpInvoiceJ(goldtax, this);
             _invoice.TopLevel = false;
             _invoice.FormBorderStyle = FormBorderStyle.None;
